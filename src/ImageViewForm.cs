@@ -211,20 +211,26 @@ namespace DocumentView
         }
 
         /// <summary>
-        /// Reads the whole file into memory. A missing or unreadable file throws instead of
-        /// returning null.
+        /// Reads the whole file into memory. A missing or unreadable file returns null.
         /// </summary>
         public byte[] FileToByteArray(string fileName)
         {
 
             byte[] fileData = null;
 
-            using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
-            using (BinaryReader reader = new BinaryReader(fs))
+            try
             {
-                FileInfo info = new FileInfo(fileName);
-                long size = info.Length;
-                fileData = reader.ReadBytes((int)size);
+                using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
+                using (BinaryReader reader = new BinaryReader(fs))
+                {
+                    FileInfo info = new FileInfo(fileName);
+                    long size = info.Length;
+                    fileData = reader.ReadBytes((int)size);
+                }
+            }
+            catch (Exception)
+            {
+                return null;
             }
 
             return fileData;
