@@ -35,14 +35,12 @@ namespace DocumentView
         /// </summary>
         private int GetConvertWidth(float width, float height, float newHeight)
         {
-            int nGet = (int)((width / height) * newHeight);
-            return nGet;
+            return (int)((width / height) * newHeight);
         }
 
         private int GetConvertHeight(float width, float height, float newWidth)
         {
-            int nGet = (int)((height / width) * newWidth);
-            return nGet;
+            return (int)((height / width) * newWidth);
         }
 
         private void ImageViewForm_Load(object sender, EventArgs e)
